@@ -1,5 +1,4 @@
 using Ice.Lib.Framework;
-using Ice.Lib.Customization;
 using Epicor.Hosting;
 using System.Windows.Forms;
 
