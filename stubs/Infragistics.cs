@@ -150,7 +150,13 @@ namespace Infragistics.Win.UltraWinStatusBar
 			{
 				style = value;
 				if (value == PanelStyle.Date) Text = DateTime.Now.ToShortDateString();
-				if (value == PanelStyle.Time) Text = DateTime.Now.ToShortTimeString();
+				if (value == PanelStyle.Time)
+				{
+					Text = DateTime.Now.ToShortTimeString();
+					Timer clock = new Timer { Interval = 1000, Enabled = true };
+					clock.Tick += (s, e) => Text = DateTime.Now.ToShortTimeString();
+					Disposed += (s, e) => clock.Dispose();
+				}
 			}
 		}
 	}

@@ -352,14 +352,14 @@ namespace Erp.Proc
 
 		public void GetParamTaskDef(PositivePayDataSet ds)
 		{
-			DataRow param = ds.PositivePayParam.Rows[0];
+			object[] keys = { ds.PositivePayParam.Rows[0]["Company"], ds.PositivePayParam.Rows[0]["ProcessID"], ds.PositivePayParam.Rows[0]["ProcessTaskNum"] };
 			DataRow task = store.Load(ProcessTasks).PositivePayParam.Rows.Cast<DataRow>().FirstOrDefault(r =>
-				Equals(r["Company"], param["Company"]) && Equals(r["ProcessID"], param["ProcessID"]) && Equals(r["ProcessTaskNum"], param["ProcessTaskNum"]));
+				Equals(r["Company"], keys[0]) && Equals(r["ProcessID"], keys[1]) && Equals(r["ProcessTaskNum"], keys[2]));
 			if (task == null)
-				throw new BusinessObjectException(string.Format("Process {0} has no task {1}.", param["ProcessID"], param["ProcessTaskNum"]));
+				throw new BusinessObjectException(string.Format("Process {0} of company {1} has no task {2}.", keys[1], keys[0], keys[2]));
 			ds.Clear();
 			ds.Merge(With(task));
-			Log("GetParamTaskDef", "process {0} task {1}", param["ProcessID"], param["ProcessTaskNum"]);
+			Log("GetParamTaskDef", "process {1} task {2} of company {0}", keys);
 		}
 
 		static DataRow FindAgentTask(PositivePayDataSet tasks, string agentID, long agentSchedNum, int agentTaskNum)

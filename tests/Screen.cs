@@ -39,10 +39,13 @@ namespace Tests
 			Timer answer = new Timer { Interval = 50 };
 			start.Tick += (s, e) =>
 			{
+				// The body starts once the form has loaded, with no dialog of its load still open.
+				PositivePayForm form = Application.OpenForms.OfType<PositivePayForm>().SingleOrDefault();
+				if (form == null || Application.OpenForms.Cast<Form>().Any(f => f.Modal)) return;
 				start.Stop();
 				try
 				{
-					screen.Form = Application.OpenForms.OfType<PositivePayForm>().Single();
+					screen.Form = form;
 					screen.Trans = (Transaction)typeof(PositivePayForm).GetField("trans", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen.Form);
 					body(screen);
 				}
@@ -141,7 +144,8 @@ namespace Tests
 			}
 		}
 
-		static void Call(Control control, string method)
+		/// <summary>Raises a control's event as the user's action would (OnClick, say).</summary>
+		public static void Call(Control control, string method)
 		{
 			MethodInfo info = null;
 			for (Type type = control.GetType(); info == null; type = type.BaseType)
