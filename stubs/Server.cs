@@ -254,8 +254,9 @@ namespace Erp.Proc
 
 		public string GetTokenList(string tokenDataType)
 		{
-			if (tokenDataType != "date") return "";
-			return string.Join("~", DateTokens.Select(t => t.Item1 + "`" + Regex.Replace(t.Item1, "\\B([A-Z])", " $1")));
+			string list = tokenDataType != "date" ? "" : string.Join("~", DateTokens.Select(t => t.Item1 + "`" + Regex.Replace(t.Item1, "\\B([A-Z])", " $1")));
+			Log("GetTokenList", "{0} tokens of type {1}", list.Split(new[] { '~' }, StringSplitOptions.RemoveEmptyEntries).Length, tokenDataType);
+			return list;
 		}
 
 		public void GetTokenValue(string value, out string outDeCode)
