@@ -523,11 +523,29 @@ namespace Ice.Lib.Framework
 			if (ToolKey == "ExitTool") Close();
 		}
 
-		/// <summary>Takes the form's toolbars: their tool clicks come to this form.</summary>
+		/// <summary>The field being edited: the innermost active control.</summary>
+		Control ActiveField
+		{
+			get
+			{
+				Control active = ActiveControl;
+				while (active is ContainerControl && ((ContainerControl)active).ActiveControl != null)
+					active = ((ContainerControl)active).ActiveControl;
+				return active;
+			}
+		}
+
+		/// <summary>
+		/// Takes the form's toolbars: their tool clicks come to this form, once the field being edited
+		/// is committed as leaving it commits it (its Validated handlers run; Mono has no ContainerControl.Validate).
+		/// </summary>
 		public void SetupToolbarImages(UltraToolbarsManager manager)
 		{
 			manager.ToolClick += (s, e) =>
 			{
+				Control field = ActiveField;
+				if (field != null)
+					typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field, new object[] { EventArgs.Empty });
 				if (e.Tool.Key == "ClearTool") OnClickClear();
 				else if (e.Tool.Key == "DeleteTool") OnClickDelete();
 				else OnClickMiscTool(e.Tool.Key);

@@ -83,6 +83,22 @@ namespace Tests
 		}
 
 		[Fact]
+		public void GenerateTakesTheNumberStillBeingTyped()
+		{
+			Screen.Run(screen =>
+			{
+				screen.Type("txtBankAcctID", "CHK1");
+				screen.Write("OutputFileNameDisplay", "pospay.txt");
+				EpiNumericEditor to = screen.Get<EpiNumericEditor>("numToCheck");
+				Assert.True(to.Focus());
+				to.Text = "1002";
+				screen.Tool("GenerateTool");
+				Assert.Equal(new[] { "1001", "1002" }, File.ReadAllLines(Path.Combine(screen.Folder, "Export", "pospay.txt")).Skip(1).Select(l => l.Split(',')[1]));
+				Assert.Equal("1002", to.Text);
+			});
+		}
+
+		[Fact]
 		public void TheServerRefusesARunWithoutAnAccountOrFile()
 		{
 			Screen.Run(screen =>
