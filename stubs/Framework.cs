@@ -518,9 +518,16 @@ namespace Ice.Lib.Framework
 		protected virtual void OnClickDelete() { }
 		protected virtual void OnClickClear() { }
 
+		/// <summary>Exit closes the form; Cut, Copy and Paste act on the field being edited.</summary>
 		protected virtual void OnClickMiscTool(string ToolKey)
 		{
+			TextBoxBase field = ActiveField as TextBoxBase;
 			if (ToolKey == "ExitTool") Close();
+			if (field == null) return;
+			if (ToolKey == "CopyTool") field.Copy();
+			// As Ctrl+X and Ctrl+V there, they leave a read-only field as it is.
+			if (ToolKey == "CutTool" && !field.ReadOnly) field.Cut();
+			if (ToolKey == "PasteTool" && !field.ReadOnly) field.Paste();
 		}
 
 		/// <summary>The field being edited: the innermost active control.</summary>
