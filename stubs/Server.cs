@@ -275,7 +275,7 @@ namespace Erp.Proc
 			if (string.IsNullOrEmpty(file)) throw new BusinessObjectException("An output file is required.");
 
 			string[] checks = store.Seed("Check").Rows.Cast<DataRow>()
-				.Where(c => (string)c["BankAcctID"] == bankAcctID
+				.Where(c => SameKey((string)c["BankAcctID"], bankAcctID)
 					&& InRange(c["CheckDate"], param["BeginDate"], param["EndDate"])
 					&& InRange(c["CheckNum"], param["FromCheckNum"], param["ToCheckNum"]))
 				.OrderBy(c => (int)c["CheckNum"])
@@ -375,6 +375,9 @@ namespace Erp.Proc
 			ds.PositivePayParam.ImportRow(row);
 			return ds;
 		}
+
+		/// <summary>Keys compare as a SQL server's default collation compares them: case and trailing blanks aside.</summary>
+		static bool SameKey(string a, string b) { return string.Equals(a.TrimEnd(' '), b.TrimEnd(' '), StringComparison.OrdinalIgnoreCase); }
 
 		/// <summary>An open end (null) lets every value through.</summary>
 		static bool InRange(object value, object from, object to)
