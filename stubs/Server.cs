@@ -310,9 +310,18 @@ namespace Erp.Proc
 			return With(task);
 		}
 
+		/// <summary>Defaults hold the parameters, not the agent or process task they were saved from.</summary>
 		public void SaveDefaults(PositivePayDataSet ds)
 		{
-			store.Save(DefaultsName, ds);
+			PositivePayDataSet defaults = new PositivePayDataSet();
+			defaults.Merge(ds);
+			foreach (DataRow row in defaults.PositivePayParam.Rows)
+			{
+				row["AgentTaskNum"] = 0;
+				row["ProcessID"] = "";
+				row["ProcessTaskNum"] = 0;
+			}
+			store.Save(DefaultsName, defaults);
 			Log("SaveDefaults", "saved the defaults of user {0}", session.UserID);
 		}
 

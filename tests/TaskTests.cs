@@ -61,20 +61,29 @@ namespace Tests
 			Screen.Run(screen =>
 			{
 				screen.Type("txtBankAcctID", "CHK1");
+				screen.Pick("cboSchedule", 1);
+				screen.Tool("GenerateTool");
+			}, null, folder);
+			Screen.Run(screen =>
+			{
 				screen.Tool("DefSaveTool");
 				screen.Type("txtBankAcctID", "CHK2");
-			}, null, folder);
+			}, new ReportArgs("SystemTaskAgent", 1, 1), folder);
 			Screen.Run(screen =>
 			{
 				screen.Tool("DefGetTool");
 				Assert.Equal("CHK1", screen.Get<EpiTextBox>("txtBankAcctID").Text);
 				Assert.Equal("Operating Checking", screen.Row["BankAcctDesc"]);
+				// Defaults saved from a reopened task are no task: the schedule can be picked, and Generate stores a new task.
+				Assert.True(screen.Get<EpiUltraCombo>("cboSchedule").Enabled);
+				screen.Tool("GenerateTool");
 				screen.Tool("DefRemoveTool");
 				screen.Type("txtBankAcctID", "CHK2");
 				screen.Tool("DefGetTool");
 				Assert.Equal("CHK2", screen.Row["BankAcctID"]);
 				Assert.Empty(screen.Messages);
 			}, null, folder);
+			Assert.Empty(Screen.Run(screen => Assert.Equal("CHK1", screen.Row["BankAcctID"]), new ReportArgs("SystemTaskAgent", 1, 2), folder).Messages);
 		}
 
 		[Fact]
