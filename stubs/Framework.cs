@@ -365,7 +365,12 @@ namespace Ice.Lib.Framework
 
 	public static class ExceptionBox
 	{
-		public static void Show(Exception e) { MessageBox.Show(e.Message, e.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+		/// <summary>Shows the error; a UIException says that its refusal has been shown already, so it shows nothing.</summary>
+		public static void Show(Exception e)
+		{
+			if (!(e is UIException))
+				MessageBox.Show(e.Message, e.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
 	}
 
 	public static class WCFServiceSupport

@@ -44,7 +44,7 @@ namespace Tests
 				screen.Dialog = search =>
 				{
 					DataGridView grid = search.Controls.OfType<DataGridView>().Single();
-					Assert.Equal(3, grid.Rows.Count);
+					Assert.Equal(4, grid.Rows.Count);
 					grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["BankAcctID"].Value == "CHK1").Cells[0];
 					search.DialogResult = DialogResult.OK;
 				};
@@ -60,6 +60,13 @@ namespace Tests
 			Screen.Run(screen =>
 			{
 				EpiTextBox account = screen.Get<EpiTextBox>("txtBankAcctID");
+				// ACH1's default interface is no positive pay one: the account stays, without it.
+				screen.Type(account, "ACH1");
+				Assert.Equal(new[] { Screen.Text("InvalidElecInterface") }, screen.Messages);
+				Assert.Equal(new object[] { "ACH1", "ACH Payments Checking", 0 }, new[] { "BankAcctID", "BankAcctDesc", "EFTHeadUID" }.Select(c => screen.Row[c]));
+				Assert.Equal("", screen.Get<ComboBox>("cboEI").Text);
+
+				screen.Messages.Clear();
 				screen.Type(account, "CHK1");
 				screen.Type(account, "OLD1");
 				screen.Type(account, "NONE");
@@ -68,9 +75,8 @@ namespace Tests
 				AssertAccount(screen, "CHK1", "Operating Checking", 10, "First Bank Positive Pay", "PPB1001", "RMTOPS");
 
 				screen.Messages.Clear();
-				Assert.False(screen.Write("EFTHeadUID", 20));
 				Assert.False(screen.Write("EFTHeadUID", 99));
-				Assert.Equal(new[] { Screen.Text("InvalidElecInterface"), Screen.Text("InvalidElecInterface") }, screen.Messages);
+				Assert.Equal(new[] { Screen.Text("InvalidElecInterface") }, screen.Messages);
 				Assert.Equal(10, screen.Row["EFTHeadUID"]);
 			});
 		}
