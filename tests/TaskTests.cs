@@ -1,3 +1,4 @@
+using Erp.Adapters;
 using Erp.UI.Proc.PositivePay;
 using Ice.Lib.Framework;
 using Ice.UI.FormFunctions;
@@ -44,6 +45,11 @@ namespace Tests
 				Assert.Equal(5002, screen.Row["FromCheckNum"]);
 				Assert.Equal("Daily at 06:00", screen.Get<EpiUltraCombo>("cboSchedule").Text);
 				Assert.False(screen.Get<EpiUltraCombo>("cboSchedule").Enabled);
+				// A fresh adapter, with no parameters of its own yet, takes the task's.
+				PositivePayAdapter fresh = new PositivePayAdapter(screen.Trans);
+				fresh.BOConnect();
+				fresh.GetParamsFromAgent("SystemTaskAgent", 1, 1);
+				Assert.Equal("CHK2", fresh.ReportData.PositivePayParam.Rows[0]["BankAcctID"]);
 			}, new ReportArgs("SystemTaskAgent", 1, 1), folder);
 		}
 

@@ -123,9 +123,8 @@ namespace Erp.Adapters
 			try
 			{
 				tempData = this.reportBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
-				// Server results replace local data only when a parameter row already exists; with
-				// none, the fetched values are dropped.
-				if (this.reportData.PositivePayParam.Count > 0)
+				// Server results replace local data only when the server returned a parameter row.
+				if (tempData.PositivePayParam.Count > 0)
 				{
 					this.reportData.Clear();
 					this.reportData.Merge(tempData, false, System.Data.MissingSchemaAction.Ignore);
