@@ -418,7 +418,7 @@ namespace Erp.UI.Proc.PositivePay
             this.numToCheck.DBColumn = "ToCheckNum";
             this.numToCheck.EpiBinding = "ProcParam.ToCheckNum";
             this.numToCheck.EpiGuid = "e2ed14a0-459d-4a12-b414-7f586b6f69b8";
-            this.numToCheck.EpiLabel = "lblFromCheck";
+            this.numToCheck.EpiLabel = "lblToCheck";
             this.numToCheck.Location = new System.Drawing.Point(468, 47);
             this.numToCheck.MaskInput = "-nnnnnnnnnnnnnnn";
             this.numToCheck.Name = "numToCheck";

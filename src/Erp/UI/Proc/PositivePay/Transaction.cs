@@ -419,6 +419,7 @@ namespace Erp.UI.Proc.PositivePay
 			}
 			catch(Exception ex)
 			{
+				IsChangingFileName = false;
 				// Errors from the browse dialog are shown rather than thrown.
 				ExceptionBox.Show(ex);
 			}
