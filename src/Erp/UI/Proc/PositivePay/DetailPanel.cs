@@ -79,10 +79,10 @@ namespace Erp.UI.Proc.PositivePay
             Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance7 = new Infragistics.Win.Appearance();
-            Infragistics.Win.UltraWinGrid.UltraGridBand _x_ultragridband_cboEI = new Infragistics.Win.UltraWinGrid.UltraGridBand("", -1);
+            Infragistics.Win.UltraWinGrid.UltraGridBand cboEIBand = new Infragistics.Win.UltraWinGrid.UltraGridBand("", -1);
             Infragistics.Win.Appearance appearance8 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance9 = new Infragistics.Win.Appearance();
-            Infragistics.Win.UltraWinGrid.UltraGridBand _x_ultragridband_cboSchedule = new Infragistics.Win.UltraWinGrid.UltraGridBand("", -1);
+            Infragistics.Win.UltraWinGrid.UltraGridBand cboScheduleBand = new Infragistics.Win.UltraWinGrid.UltraGridBand("", -1);
             Infragistics.Win.Appearance appearance10 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance11 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance12 = new Infragistics.Win.Appearance();
@@ -267,10 +267,10 @@ namespace Erp.UI.Proc.PositivePay
             this.cboEI.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
             this.cboEI.DBColumn = "EFTHeadUID";
             this.cboEI.DescColumnName = "EFTHeadName";
-            _x_ultragridband_cboEI.ColHeadersVisible = false;
-            _x_ultragridband_cboEI.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Solid;
-            _x_ultragridband_cboEI.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Solid;
-            this.cboEI.DisplayLayout.BandsSerializer.Add(_x_ultragridband_cboEI);
+            cboEIBand.ColHeadersVisible = false;
+            cboEIBand.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Solid;
+            cboEIBand.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.cboEI.DisplayLayout.BandsSerializer.Add(cboEIBand);
             this.cboEI.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Dotted;
             this.cboEI.EpiAltSearchMethod = null;
             this.cboEI.EpiBinding = "ProcParam.EFTHeadUID";
@@ -326,10 +326,10 @@ namespace Erp.UI.Proc.PositivePay
             // 
             this.cboSchedule.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
             this.cboSchedule.DBColumn = "AgentSchedNum";
-            _x_ultragridband_cboSchedule.ColHeadersVisible = false;
-            _x_ultragridband_cboSchedule.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Solid;
-            _x_ultragridband_cboSchedule.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Solid;
-            this.cboSchedule.DisplayLayout.BandsSerializer.Add(_x_ultragridband_cboSchedule);
+            cboScheduleBand.ColHeadersVisible = false;
+            cboScheduleBand.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Solid;
+            cboScheduleBand.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.cboSchedule.DisplayLayout.BandsSerializer.Add(cboScheduleBand);
             this.cboSchedule.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Dotted;
             this.cboSchedule.DropDownStyle = Infragistics.Win.UltraWinGrid.UltraComboStyle.DropDownList;
             this.cboSchedule.EpiBinding = "ProcParam.AgentSchedNum";
