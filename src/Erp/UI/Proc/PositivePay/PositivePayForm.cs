@@ -101,14 +101,14 @@ namespace Erp.UI.Proc.PositivePay
                 // Launched from a scheduled agent task, the saved parameters are reloaded from the
                 // agent, schedule and task numbers.
                 global::Ice.UI.FormFunctions.ReportArgs reportArgsLocal = (global::Ice.UI.FormFunctions.ReportArgs) LaunchFormOpts;
-                ((EpiProcedureTrans) trans).GetParamsFromAgent(reportArgsLocal.agentID, reportArgsLocal.angetSchedNum, reportArgsLocal.agentTaskNum);
+                trans.GetParamsFromAgent(reportArgsLocal.agentID, reportArgsLocal.angetSchedNum, reportArgsLocal.agentTaskNum);
             }
             // This check is separate from the one above; if LaunchFormOpts matches both types,
             // both loads run, in this order.
             if ((LaunchFormOpts != null) && LaunchFormOpts is global::Ice.UI.FormFunctions.ProcessArgs)
             {
                 global::Ice.UI.FormFunctions.ProcessArgs processArgsLocal = (global::Ice.UI.FormFunctions.ProcessArgs) LaunchFormOpts;
-                ((EpiProcedureTrans) trans).GetParamTaskDef(processArgsLocal.processCompany, processArgsLocal.processSystemCode, processArgsLocal.processID, processArgsLocal.taskNum);
+                trans.GetParamTaskDef(processArgsLocal.processCompany, processArgsLocal.processSystemCode, processArgsLocal.processID, processArgsLocal.taskNum);
             }
             // The base load runs after the launch parameters are loaded.
             base.OnFormLoaded();
@@ -642,7 +642,7 @@ namespace Erp.UI.Proc.PositivePay
             // user.
             try
             {
-                ((EpiProcedureTrans) trans).Delete();
+                trans.Delete();
             }
             catch
             {
@@ -658,7 +658,7 @@ namespace Erp.UI.Proc.PositivePay
             // Any exception from GetNewParameters is swallowed in the same way.
             try
             {
-                ((EpiProcedureTrans) trans).GetNewParameters();
+                trans.GetNewParameters();
             }
             catch
             {
@@ -672,7 +672,7 @@ namespace Erp.UI.Proc.PositivePay
         private void SetupCombos()
         {
             //Schedule Combo
-            mainPanel1.detailPanel1.cboSchedule.DataSource = ((EpiProcedureTrans) trans).Schedules;
+            mainPanel1.detailPanel1.cboSchedule.DataSource = trans.Schedules;
             // The combo shows SchedDesc but takes AgentSchedNum as its value, so the chosen
             // schedule is kept as a number.
             mainPanel1.detailPanel1.cboSchedule.DisplayMember = "SchedDesc";
@@ -681,11 +681,11 @@ namespace Erp.UI.Proc.PositivePay
 
             // One token list and one table fill both combos; the last argument is true for the
             // begin date and false for the end date.
-            string tokenList = ((EpiProcedureTrans) trans).GetTokenList("date");
+            string tokenList = trans.GetTokenList("date");
             FormFunctions.ComboFillDescrp(tokenList, dtTokenDate, mainPanel1.detailPanel1.dteBeginDate.CboTokenDate, true);
             FormFunctions.ComboFillDescrp(tokenList, dtTokenDate, mainPanel1.detailPanel1.dteEndDate.CboTokenDate, false);
         
-            ((EpiProcedureTrans) trans).ReportParmsView.Notify(new EpiNotifyArgs(this, ((EpiProcedureTrans) trans).ReportParmsView.Row, ((EpiProcedureTrans) trans).ReportParmsView.Column));
+            trans.ReportParmsView.Notify(new EpiNotifyArgs(this, trans.ReportParmsView.Row, trans.ReportParmsView.Column));
         }
         #endregion
 
@@ -752,7 +752,7 @@ namespace Erp.UI.Proc.PositivePay
                     // is popped again even when RunDirect throws.
                     using (trans.PushDisposableStatusText(EpiString.GetString("Submitting"), true))
                     {
-                        ((EpiProcedureTrans) trans).RunDirect("Generate");
+                        trans.RunDirect("Generate");
                     }
                     break;
 
@@ -775,7 +775,7 @@ namespace Erp.UI.Proc.PositivePay
                     // now; the status text is popped when the block ends.
                     using (trans.PushDisposableStatusText(EpiString.GetString("SubmitProcess"), true))
                     {
-                        ((EpiProcedureTrans)trans).SaveProcessTask();
+                        trans.SaveProcessTask();
                     }
                     break;
             }
