@@ -96,19 +96,19 @@ namespace Erp.UI.Proc.PositivePay
         protected override void OnFormLoaded()
         {
             //Load any previously specified Scheduling paramters.
-            if ((LaunchFormOpts != null) && LaunchFormOpts is global::Ice.UI.FormFunctions.ReportArgs)
+            if ((LaunchFormOpts != null) && LaunchFormOpts is Ice.UI.FormFunctions.ReportArgs)
             {
                 // Launched from a scheduled agent task, the saved parameters are reloaded from the
                 // agent, schedule and task numbers.
-                global::Ice.UI.FormFunctions.ReportArgs reportArgsLocal = (global::Ice.UI.FormFunctions.ReportArgs) LaunchFormOpts;
-                trans.GetParamsFromAgent(reportArgsLocal.agentID, reportArgsLocal.angetSchedNum, reportArgsLocal.agentTaskNum);
+                Ice.UI.FormFunctions.ReportArgs reportArgs = (Ice.UI.FormFunctions.ReportArgs) LaunchFormOpts;
+                trans.GetParamsFromAgent(reportArgs.agentID, reportArgs.angetSchedNum, reportArgs.agentTaskNum);
             }
             // This check is separate from the one above; if LaunchFormOpts matches both types,
             // both loads run, in this order.
-            if ((LaunchFormOpts != null) && LaunchFormOpts is global::Ice.UI.FormFunctions.ProcessArgs)
+            if ((LaunchFormOpts != null) && LaunchFormOpts is Ice.UI.FormFunctions.ProcessArgs)
             {
-                global::Ice.UI.FormFunctions.ProcessArgs processArgsLocal = (global::Ice.UI.FormFunctions.ProcessArgs) LaunchFormOpts;
-                trans.GetParamTaskDef(processArgsLocal.processCompany, processArgsLocal.processSystemCode, processArgsLocal.processID, processArgsLocal.taskNum);
+                Ice.UI.FormFunctions.ProcessArgs processArgs = (Ice.UI.FormFunctions.ProcessArgs) LaunchFormOpts;
+                trans.GetParamTaskDef(processArgs.processCompany, processArgs.processSystemCode, processArgs.processID, processArgs.taskNum);
             }
             // The base load runs after the launch parameters are loaded.
             base.OnFormLoaded();
