@@ -185,10 +185,9 @@ namespace Erp.UI.Proc.PositivePay
 		/// <returns>false if there is a Progress error</returns>
 		protected override bool adapterGetDefaults()
 		{
-			bool ret = false;
 			// The adapter's result is returned even when no row came back. Only an existing row
 			// triggers the reload and a Notify, so bound controls show the loaded defaults.
-			ret = this.adapter.GetDefaults();
+			bool ret = this.adapter.GetDefaults();
 			if ( ReportParmsView.dataView.Count > 0 )
 			{
 				this.loadParams();
@@ -215,10 +214,8 @@ namespace Erp.UI.Proc.PositivePay
 		/// <returns>false if there is a Progress error</returns>
 		protected override bool adapterGetNewParameters()
 		{
-			bool ret = true;
 			clearFilters();
-			ret = this.adapter.GetNewParameters();
-			return ret;
+			return this.adapter.GetNewParameters();
 		}
 		protected override void adapterGetParamTaskDef()
 		{
