@@ -308,7 +308,7 @@ namespace Erp.UI.Proc.PositivePay
 					{
 						// Leaving the switch here accepts the value.
 						if (id == 0 || LookupEFTHead(id, false))
-						break;
+							break;
 
 						EpiMessageBox.Show(EpiString.GetString("InvalidElecInterface"),
 							EpiString.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -510,21 +510,21 @@ namespace Erp.UI.Proc.PositivePay
 
 			return bLookUp;
 		}
-/// <summary>
-/// These explicit interface members forward to the inherited members of the same name.
-/// </summary>
-Ice.Lib.Framework.EpiDataView Erp.UI.Lib.IEpiProcTransactionExport.ReportParmsView { get { return this.ReportParmsView; } set { this.ReportParmsView = value; } }
+		/// <summary>
+		/// These explicit interface members forward to the inherited members of the same name.
+		/// </summary>
+		Ice.Lib.Framework.EpiDataView Erp.UI.Lib.IEpiProcTransactionExport.ReportParmsView { get { return this.ReportParmsView; } set { this.ReportParmsView = value; } }
 
-Ice.Lib.Framework.EpiBaseForm Erp.UI.Lib.IEpiTranBehavior.EpiBaseForm { get { return this.EpiBaseForm; } set { this.EpiBaseForm = value; } }
-void Erp.UI.Lib.IEpiTranBehavior.PushStatusText(string text, bool hourGlass)
-{
-this.PushStatusText(text, hourGlass);
-}
-void Erp.UI.Lib.IEpiTranBehavior.PopStatus()
-{
-this.PopStatus();
-}
-Ice.Core.Session Erp.UI.Lib.IEpiTranBehavior.CoreSession { get { return this.CoreSession; } }
+		Ice.Lib.Framework.EpiBaseForm Erp.UI.Lib.IEpiTranBehavior.EpiBaseForm { get { return this.EpiBaseForm; } set { this.EpiBaseForm = value; } }
+		void Erp.UI.Lib.IEpiTranBehavior.PushStatusText(string text, bool hourGlass)
+		{
+			this.PushStatusText(text, hourGlass);
+		}
+		void Erp.UI.Lib.IEpiTranBehavior.PopStatus()
+		{
+			this.PopStatus();
+		}
+		Ice.Core.Session Erp.UI.Lib.IEpiTranBehavior.CoreSession { get { return this.CoreSession; } }
 
 	}
 }
